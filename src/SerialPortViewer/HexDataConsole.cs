@@ -1,0 +1,731 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+
+namespace SerialPortViewer
+{
+    public partial class HexDataConsole : UserControl
+    {
+
+        private const int CharWidth = 6;
+
+        /// <summary>
+        /// Rectangle width
+        /// </summary>
+        private int GuiWidth
+        {
+            get
+            {
+                return gui.Width - 15;
+            }
+        }
+
+        /// <summary>
+        /// Rectangle height
+        /// </summary>
+        private int GuiHeight
+        {
+            get
+            {
+                return gui.Height - 10;
+            }
+        }
+
+        private Bitmap bmpBackground;
+        private bool updateRequired = true;
+
+        /// <summary>
+        /// Mouse down point
+        /// </summary>
+        public Point StartMouseDown = new Point(0, 0);
+
+        /// <summary>
+        /// Mouse up point
+        /// </summary>
+        public Point StopMouseDown = new Point(0, 0);
+
+        private TextSelection MySelection = new TextSelection() { };
+
+        /// <summary>
+        /// Mouse currently down
+        /// </summary>
+        public bool MouseIsDown;
+
+        /// <summary>
+        /// is currently text selected
+        /// </summary>
+        public bool TextSelected;
+
+        /// <summary>
+        /// data actually displayed
+        /// </summary>
+        private string[] DataDisplayed = new string[0];
+
+        private string StringTextSelected = "";
+
+        /// <summary>
+        /// Raw Data, which have been received
+        /// </summary>
+        public byte[] Data = new byte[0];
+
+        /// <summary>
+        /// This is a pointer to the actual data position inside the data array
+        /// </summary>
+        private int DataPointer;
+
+        /// <summary>
+        /// List of Data Array Indices, representing the first data element for each line
+        /// </summary>
+        public List<int> LineStarts = new List<int>();
+
+        /// <summary>
+        /// List of Data Array Indices, representing the first data element for each line in pure ascii view
+        /// </summary>
+        public List<int> AsciiLineStarts = new List<int>();
+
+        /// <summary>
+        /// Is the backspace option enabled
+        /// </summary>
+        private bool backspaceEnabled;
+
+        /// <summary>
+        /// is the formfeed option enabled
+        /// </summary>
+        private bool formfeedEnabled;
+
+        /// <summary>
+        /// The default line ending is CR LF.
+        /// </summary>
+        private string _LineCoding = "\r\n";
+
+        private int count;
+        private int count2;
+
+        private bool CursorVisible = true;
+
+        /// <summary>
+        /// Initialize this scrolling area
+        /// </summary>
+        public HexDataConsole()
+        {
+            InitializeComponent();
+
+            // Both line lists always hold at least the start of the first line, index 0. ClearData
+            // and gui_Resize restore this.
+            LineStarts.Add(0);
+            AsciiLineStarts.Add(0);
+
+            DoubleBuffered = true;
+            SetStyle(
+              ControlStyles.UserPaint |
+              ControlStyles.ResizeRedraw |
+              ControlStyles.AllPaintingInWmPaint |
+              ControlStyles.OptimizedDoubleBuffer,
+              true);
+            gui.BackColor = Color.Transparent;
+        }
+
+        /// <summary>
+        /// Force complete recalculation of the data view
+        /// </summary>
+        public void UpdateData()
+        {
+            // Keeps the old array, because ClearData replaces Data. Replaying it rebuilds both
+            // line lists with the current LineCoding, width and menu settings.
+            byte[] _Data = Data;
+            ClearData();
+            AddDataLock = false;
+            AddData(_Data);
+        }
+
+
+        /// <summary>
+        /// This allows to clear all data.
+        /// </summary>
+        public void ClearData()
+        {
+            Data = new byte[0];
+            LineStarts = new List<int>();
+            AsciiLineStarts = new List<int>();
+            LineStarts.Add(0);
+            AsciiLineStarts.Add(0);
+            count = 0;
+            count2 = 0;
+            DataPointer = 0;
+            MySelection = new TextSelection();
+            TextSelected = false;
+            MouseIsDown = false;
+            UpdateGui();
+        }
+
+        /// <summary>
+        /// This allows to show or hide line breaks
+        /// </summary>
+        public bool ShowLineFeed { get; set; }
+
+        /// <summary>
+        /// Decides, which line feed character to dial to. Use this property inside InitializeComponent inside designer.cs, if you have adadpted the 
+        /// appearance of the console. Otherwise all changes will be gone on every merge or after usage of the designer.
+        /// </summary>
+        public string LineCoding
+        {
+            get
+            {
+                return _LineCoding;
+            }
+            set
+            {
+                _LineCoding = value;
+                // Every line start depends on the line ending, so all received data is re-split.
+                UpdateData();
+            }
+        }
+
+        /// <summary>
+        /// Adds Aligns Data in respect of input Buffer.Length, and ensures 
+        /// that with every call of AddData maximum one new line is added.
+        /// In case of new character line count>=Height, the navigation scroll menu
+        /// is enabled.
+        /// </summary>
+        /// <param name="Buffer"></param>
+        public void AddData(byte[] Buffer)
+        {
+            AddDataLock = true;
+            int index = Data.Length;
+
+            //DataPointer + offset for aligning data from data end to buffer.Length
+            int offset = DataPointer + Buffer.Length;
+
+            // Grows Data so that every write at tempidx fits. The resize after the loop trims it
+            // back to what was actually written.
+            Array.Resize(ref Data, Math.Max(Data.Length, offset));
+
+            // Bytes per mixed-view line. Each byte takes two hex digits. With GuiWidth 639 and a
+            // char width of 7, the hex area is 392 pixels, which gives 28 bytes.
+            var widthInBytes = this.GetMaxWidthHexArea() / (GetCharWidth() * 2);
+            //Init dynamic index of next data array element, which must be stored
+            int tempidx = DataPointer;
+
+            // Read byte in data array until length is reached and
+            // .. compare with line coding of data array to 
+            // .. determine line breaks .
+            for (int i = 0; i < Buffer.Length; i++)
+            {
+                // Clear and add withot this formfeed data
+                if (Buffer[i] == 0x0c && formFeed.Checked)
+                {
+                    // Everything up to and including the form feed is dropped. The display is
+                    // cleared and refilled with only the bytes after it.
+                    byte[] badData = new byte[Buffer.Length - i - 1];
+                    Array.Copy(Buffer, i + 1, badData, 0, badData.Length);
+                    ClearData();
+                    // The lock is released before the recursive call, because AddData sets it
+                    // itself.
+                    AddDataLock = false;
+                    AddData(badData);
+                    AddDataLock = false;
+                    return;
+                }
+                else if (Buffer[i] == 0x08 && backSpace.Checked)
+                {
+                    // Takes a whole run of consecutive backspaces. Each one that is allowed steps
+                    // DataPointer and tempidx back, so the next stored byte overwrites the erased
+                    // one.
+                    for (; i < Buffer.Length; i++)
+                    {
+                        if (Buffer[i] != 0x08)
+                        {
+                            break;
+                        }
+                        else
+                        {
+                            // The pointer only moves back while a byte lies before it. Otherwise
+                            // the backspace is dropped, and only offset shrinks.
+                            if (count > 1 || DataPointer >= 0x01)
+                            {
+                                count--;
+                                // count2 of 0 means the pointer sits at the start of a mixed-view
+                                // line, so stepping back removes that line's start.
+                                if (count2 == 0 && LineStarts.Count > 0)
+                                {
+                                    LineStarts.RemoveAt(LineStarts.Count - 1);
+                                }
+                                count2--;
+                                tempidx--;
+                                DataPointer--;
+                            }
+                            else
+                            {
+                                Console.WriteLine("<<");
+                            }
+                            offset--;
+                        }
+                    }
+                    // i now points at the first non-backspace byte. These decrements cancel the
+                    // increments at the end of the loop, so that byte is processed next at the
+                    // right position.
+                    i--;
+                    DataPointer--;
+                    count--;
+                    count2--;
+                    tempidx--;
+                }
+                else
+                {
+                    Data[tempidx] = Buffer[i];
+                    // A byte written below the old end overwrites data instead of extending it, so
+                    // the planned length shrinks by one.
+                    if (tempidx < index)
+                    {
+                        offset--;
+                    }
+                    index = Math.Max(tempidx + 1, index);
+                    bool lineTerm = false;
+                    // A line ends at this byte only if the last LineCoding.Length bytes equal
+                    // LineCoding. The loop below compares backwards from the newest byte. With
+                    // "\r\n" and tempidx 5, Data[5] must be '\n' and Data[4] must be '\r'.
+                    lineTerm = tempidx > 0 && !(tempidx < LineCoding.Length);
+
+                    for (int j = tempidx; j > 0; j--)
+                    {
+                        if ((LineCoding.Length - (tempidx - j) - 1 < 0) || j >= Data.Length)
+                        {
+                            break;
+                        }
+                        if (Data[j] != LineCoding[LineCoding.Length - (tempidx - j) - 1])
+                        {
+                            lineTerm = false;
+                            break;
+                        }
+                    }
+                    if (lineTerm)
+                    {
+                        if (lineBreakInMixedViewToolStripMenuItem.Checked)
+                        {
+                            // The new line starts at the byte after the terminator, so the
+                            // terminator stays at the end of the previous line.
+                            LineStarts.Add(tempidx + 1);
+                            count2 = -1;
+                        }
+                        AsciiLineStarts.Add(tempidx + 1);
+                        Console.WriteLine("Adding LineStarts ASCII");
+                        // Set to -1 because the increment at the end of the loop brings it to 0
+                        // for the next byte. count tracks the position in the ASCII line and
+                        // count2 the position in the mixed-view line.
+                        count = -1;
+                    }
+
+                    // Wraps a mixed-view line once it holds more bytes than fit in the hex area,
+                    // even without a line ending.
+                    if (widthInBytes < count2)
+                    {
+                        LineStarts.Add(tempidx + 1);
+                        Console.WriteLine("Adding LineStarts");
+                        count2 = -1;
+                    }
+                }
+                count++;
+                count2++;
+                DataPointer++;
+                tempidx++;
+            }
+            // index is one past the highest byte written. offset is the planned end, reduced by
+            // backspaces and overwrites.
+            Array.Resize(ref Data, Math.Max(index, offset));
+            UpdateGui();
+            AddDataLock = false;
+        }
+
+        /// <summary>
+        /// Update scrollbar and redraw.
+        /// </summary>
+        private void UpdateGui()
+        {
+            // Called from outside the UI thread, the update is marshalled back onto it.
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(UpdateGui));
+                return;
+            }
+            if (enableMixedView.Checked)
+            {
+                vScrollBar1.Maximum = LineStarts.Count;
+            }
+            else
+            {
+                vScrollBar1.Maximum = AsciiLineStarts.Count;
+            }
+            // Scrolls to the newest lines. With Maximum 100 and 30 visible lines, Value becomes
+            // 70.
+            vScrollBar1.Value = Math.Max(0, vScrollBar1.Maximum - this.Height / GetCharHeight());
+            vScrollBar1.LargeChange = this.Height / GetCharHeight();
+            gui.Refresh();
+            Application.DoEvents();
+            gui.Refresh();
+        }
+
+        /// <summary>
+        /// Helper Function: get maximum chars for hexform command parameter per line.
+        /// </summary>
+        /// <returns></returns>
+        public int GetMaxWidthHexArea()
+        {
+            // Rounds the hex area down to whole bytes. It takes two thirds of GuiWidth, less three
+            // chars of spacing, and returns the result in pixels.
+            int MAX = ((this.GuiWidth * 2 / 3) - (3 * GetCharWidth())) / (GetCharWidth() * 2);
+            return MAX * GetCharWidth() * 2;
+        }
+
+        /// <summary>
+        /// Scroll data, when mouse selection is active and scrollbar is pulled
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void vScrollBar1_Scroll(object sender, ScrollEventArgs e)
+        {
+            if (TextSelected)
+            {
+                // Selection lines are stored relative to the view. Shifting them by the scroll
+                // delta keeps the selection on the same data.
+                MySelection.StartLine += (e.OldValue - e.NewValue);
+                MySelection.StopLine += (e.OldValue - e.NewValue);
+            }
+            gui.Refresh();
+        }
+
+        /// <summary>
+        /// Returns the measured text height including extra space.
+        /// Includes some gui overhead.
+        /// </summary>
+        private int GetCharHeight()
+        {
+            Graphics g = this.CreateGraphics();
+            return (int)g.MeasureString("0", this.Font).Height;
+        }
+
+        /// <summary>
+        /// Returns char width in pixel.
+        /// </summary>
+        private int GetCharWidth()
+        {
+            Graphics g = this.CreateGraphics();
+            return (int)g.MeasureString("0", this.Font).Width - 1;
+        }
+
+        /// <summary>
+        /// Store selection start coordinates
+        /// </summary>
+        private void gui_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                Graphics g = this.CreateGraphics();
+                this.StartMouseDown = new Point(e.X, e.Y);
+
+                if (enableMixedView.Checked)
+                {
+                    if (e.X < GetCharWidth() * 2 + GuiWidth * 2 / 3)
+                    {
+                        // In the hex area each byte takes two chars. Rounding down to an even
+                        // column makes StartChar / 2 the byte column. With char width 7 and X 45,
+                        // that is column 6, byte 3.
+                        MySelection.StartChar = (e.X / GetCharWidth() / 2);
+                        MySelection.StartChar = MySelection.StartChar * 2;
+                        Console.WriteLine("Y");
+
+                    }
+                    else
+                    {
+                        // In the character area each byte takes one char. It is doubled so that
+                        // StartChar / 2 gives the byte column here too.
+                        MySelection.StartChar = 2 * (e.X - (GetCharWidth() + GuiWidth * 2 / 3)) / GetCharWidth();
+                    }
+                    MySelection.StartLine = e.Y / GetCharHeight();
+                }
+                else
+                {
+                    MySelection.StartChar = e.X / GetCharWidth();
+                    MySelection.StartChar = MySelection.StartChar;
+                    MySelection.StartLine = e.Y / GetCharHeight();
+                }
+                MouseIsDown = true;
+            }
+        }
+
+        /// <summary>
+        /// have a nice graphic effect while mouse moves
+        /// </summary>
+        private void gui_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (MouseIsDown)
+            {
+                this.StopMouseDown = new Point(e.X, e.Y);
+
+                if (enableMixedView.Checked)
+                {
+                    if (e.X < GetCharWidth() * 2 + GuiWidth * 2 / 3)
+                    {
+                        MySelection.StopChar = (e.X / GetCharWidth() / 2);
+                        MySelection.StopChar = MySelection.StopChar * 2;
+                    }
+                    else
+                    {
+                        MySelection.StopChar = 2 * (e.X - (GetCharWidth() + GuiWidth * 2 / 3)) / GetCharWidth();
+                    }
+                    MySelection.StopLine = e.Y / GetCharHeight();
+                    // When the pointer is below the last line, the selection is clamped to the end
+                    // of the data. StopChar becomes twice the byte count of the last line.
+                    if (LineStarts.Count - 1 < (MySelection.StopLine + vScrollBar1.Value))
+                    {
+                        MySelection.StopLine = LineStarts.Count - 1 - vScrollBar1.Value;
+                        MySelection.StopChar = (Data.Length - LineStarts[LineStarts.Count - 1]) * 2;
+                    }
+                }
+                else
+                {
+                    MySelection.StopChar = e.X / GetCharWidth();
+                    MySelection.StopLine = e.Y / GetCharHeight();
+                }
+                TextSelected = true;
+                gui.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Store selection end coordinates
+        /// </summary>
+        private void gui_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+
+                this.StopMouseDown = new Point(e.X, e.Y);
+                if (enableMixedView.Checked)
+                {
+                    if (e.X < GetCharWidth() * 2 + GuiWidth * 2 / 3)
+                    {
+                        MySelection.StopChar = (e.X / GetCharWidth() / 2);
+                        MySelection.StopChar = MySelection.StopChar * 2;
+                    }
+                    else
+                    {
+                        MySelection.StopChar = 2 * (e.X - (GetCharWidth() + GuiWidth * 2 / 3)) / GetCharWidth();
+                    }
+                    MySelection.StopLine = e.Y / GetCharHeight();
+                    // Here we have to correct a mouse shift on the last copied element (eventually), which is caused by
+                    // it's incomplete width.
+                    if (LineStarts.Count - 1 < (MySelection.StopLine + vScrollBar1.Value))
+                    {
+                        MySelection.StopLine = LineStarts.Count - 1 - vScrollBar1.Value;
+                        MySelection.StopChar = (Data.Length - LineStarts[LineStarts.Count - 1]) * 2;
+                    }
+                    Console.WriteLine(MySelection);
+                }
+                else
+                {
+                    MySelection.StopChar = e.X / GetCharWidth();
+                    MySelection.StopLine = e.Y / GetCharHeight();
+                }
+                MouseIsDown = false;
+                // A click without dragging selects nothing.
+                if (StartMouseDown.Equals(StopMouseDown))
+                {
+                    TextSelected = false;
+                }
+                gui.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Return selected text.
+        /// Problem is, that the data + lines are dynamical every data refresh.
+        /// Therefore GetSelection should be processed during DataView process and not asyn.
+        /// </summary>
+        public byte[] GetSelection()
+        {
+            if (!TextSelected)
+            {
+                return new byte[0];
+            }
+            // Selection lines are relative to the visible top, so the scroll value is added.
+            // Math.Min keeps the index inside LineStarts. This assumes the stop point lies at or
+            // after the start point.
+            int start = LineStarts[Math.Min(LineStarts.Count - 1, MySelection.StartLine + vScrollBar1.Value)] + MySelection.StartChar / 2;
+            int stop = LineStarts[Math.Min(LineStarts.Count - 1, MySelection.StopLine + vScrollBar1.Value)] + MySelection.StopChar / 2;
+            byte[] buffer = new byte[stop - start];
+            Array.Copy(Data,
+                start,
+                buffer,
+                0,
+                stop - start
+                );
+            return buffer;
+        }
+
+        /// <summary>
+        /// Select a mouse selected text as hex and copies it to 
+        /// .. clipboard.
+        /// </summary>
+        private void copyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (enableMixedView.Checked)
+            {
+                byte[] buffer = GetSelection();
+                if (buffer.Length > 0)
+                {
+                    string result = "";
+                    foreach (byte b in buffer)
+                    {
+                        // Each byte becomes "0xHH " with a trailing space. For example, 0x41 and
+                        // 0x0A give "0x41 0x0A ".
+                        result += $"0x{b:X2} ";
+                    }
+                    Clipboard.SetText(result);
+                }
+            }
+            else
+            {
+                ASCIIEncoding enc = new ASCIIEncoding();
+                // ASCIIEncoding replaces chars above 0x7F with '?', so those are copied as 0x3F.
+                var bytes = enc.GetBytes(this.StringTextSelected);
+                if (bytes.Length > 0)
+                {
+                    string result = "";
+                    foreach (byte b in bytes)
+                    {
+                        result += $"0x{b:X2} ";
+                    }
+                    Clipboard.SetText(result);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This activate and deactivate mixed view (true means mixed view is on)
+        /// </summary>
+        public void enableMixedView_Click(object sender, EventArgs e)
+        {
+            // The menu item does not check on click, so it is toggled here. The selection is
+            // dropped because its columns mean different things in each view.
+            enableMixedView.Checked = !enableMixedView.Checked;
+            TextSelected = false;
+            if (enableMixedView.Checked)
+            {
+                // Each view has its own line list, so the scroll range switches with the view.
+                vScrollBar1.Maximum = LineStarts.Count;
+            }
+            else
+            {
+                vScrollBar1.Maximum = AsciiLineStarts.Count;
+            }
+            gui.Refresh();
+        }
+
+        /// <summary>
+        /// Incremental update of gui data, when rescaling was done
+        /// </summary>
+        private void gui_Resize(object sender, EventArgs e)
+        {
+            // Mixed-view line wrapping depends on the width, so all data is re-added after a
+            // resize. An empty console is left as is.
+            if (Data.Length > 0)
+            {
+                byte[] bak = Data;
+                this.Data = new byte[0];
+                this.LineStarts = new List<int>();
+                this.AsciiLineStarts = new List<int>();
+                this.LineStarts.Add(0);
+                this.AsciiLineStarts.Add(0);
+
+                count = 0;
+                count2 = 0;
+                DataPointer = 0;
+                AddDataLock = false;
+                this.AddData(bak);
+                gui.Refresh();
+                vScrollBar1.LargeChange = this.Height / GetCharHeight();
+                if (DataDisplayed.Length != GuiHeight / GetCharHeight())
+                {
+                    // One entry per visible line, plus one for a partly visible line.
+                    DataDisplayed = new string[GuiHeight / GetCharHeight() + 1];
+                }
+            }
+        }
+
+        public void CopyAsciiToClipboard(object sender, EventArgs e)
+        {
+            copyASCIIToolStripMenuItem_Click(sender, e);
+        }
+
+        /// <summary>
+        /// This transfers the mouse marked ascii characters to clipboard
+        /// </summary>
+        private void copyASCIIToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (enableMixedView.Checked)
+            {
+                byte[] buffer = GetSelection();
+                if (buffer.Length > 0)
+                {
+                    ASCIIEncoding enc = new ASCIIEncoding();
+                    // Bytes above 0x7F are decoded as '?'.
+                    Clipboard.SetText(enc.GetString(buffer));
+                }
+            }
+            else
+            {
+                Clipboard.SetText(StringTextSelected);
+            }
+        }
+
+        /// <summary>
+        /// Enables or diables line break in mixed view when checkbox checkedchanged event occurs
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void lineBreakInMixedViewToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            this.UpdateData();
+        }
+
+        private void HexDataConsole_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        private void vScrollBar1_ValueChanged(object sender, EventArgs e)
+        {
+            gui.Refresh();
+        }
+
+        private bool AddDataLock = false;
+
+        /// <summary>
+        /// Create a blinking cursors effect
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timerCursorBlink_Tick(object sender, EventArgs e)
+        {
+            CursorVisible = !CursorVisible;
+            // Every 500 ms the menu check states are copied into the option fields, and the cursor
+            // blinks.
+            this.formfeedEnabled = formFeed.Checked;
+            this.backspaceEnabled = backSpace.Checked;
+            gui.Refresh();
+        }
+
+        private void formFeed_CheckedChanged(object sender, EventArgs e)
+        {
+            this.formfeedEnabled = formFeed.Checked;
+        }
+
+        private void backSpace_Click(object sender, EventArgs e)
+        {
+            this.backspaceEnabled = backSpace.Checked;
+        }
+    }
+}
