@@ -96,7 +96,6 @@ namespace SerialPortViewer {
             this.formFeed.Name = "formFeed";
             this.formFeed.Size = new System.Drawing.Size(190, 22);
             this.formFeed.Text = "Form Feed (\\f)";
-            this.formFeed.Visible = false;
             this.formFeed.CheckedChanged += new System.EventHandler(this.formFeed_CheckedChanged);
             // 
             // backSpace
@@ -105,7 +104,6 @@ namespace SerialPortViewer {
             this.backSpace.Name = "backSpace";
             this.backSpace.Size = new System.Drawing.Size(190, 22);
             this.backSpace.Text = "Backspace (\\b)";
-            this.backSpace.Visible = false;
             this.backSpace.Click += new System.EventHandler(this.backSpace_Click);
             // 
             // vScrollBar1

@@ -368,6 +368,139 @@ namespace SerialPortViewer
         }
 
         /// <summary>
+        /// Draws the visible lines of the current view, the selection and the cursor.
+        /// </summary>
+        private void gui_Paint(object sender, PaintEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            int charWidth = GetCharWidth();
+            int charHeight = GetCharHeight();
+            int rows = GuiHeight / charHeight + 1;
+            List<int> lines = enableMixedView.Checked ? LineStarts : AsciiLineStarts;
+            TextSelection selection = OrderedSelection();
+            StringBuilder text = new StringBuilder();
+
+            g.Clear(Color.Black);
+            if (DataDisplayed.Length < rows)
+            {
+                DataDisplayed = new string[rows];
+            }
+
+            using (Brush foreBrush = new SolidBrush(ForeColor))
+            {
+                for (int r = 0; r < rows; r++)
+                {
+                    int line = vScrollBar1.Value + r;
+                    text.Clear();
+                    if (line < lines.Count)
+                    {
+                        int start = lines[line];
+                        int stop = Math.Min(line + 1 < lines.Count ? lines[line + 1] : Data.Length, Data.Length);
+
+                        // In the ASCII view the LineCoding bytes that end a line are only shown
+                        // with ShowLineFeed.
+                        int lineEnd = stop;
+                        bool terminated = !enableMixedView.Checked && stop - start >= LineCoding.Length;
+                        for (int j = 0; terminated && j < LineCoding.Length; j++)
+                        {
+                            terminated = Data[stop - LineCoding.Length + j] == LineCoding[j];
+                        }
+                        if (terminated)
+                        {
+                            lineEnd = stop - LineCoding.Length;
+                        }
+
+                        for (int i = start; i < stop; i++)
+                        {
+                            int k = i - start;
+                            char c = (char)Data[i];
+                            if (i >= lineEnd)
+                            {
+                                if (!ShowLineFeed) break;
+                                c = '\u00B6';
+                            }
+                            else if (Data[i] < 0x20)
+                            {
+                                // One placeholder per control byte keeps the columns aligned.
+                                c = '\u00B7';
+                            }
+                            text.Append(c);
+
+                            bool selected = TextSelected && IsSelected(selection, r, k);
+                            if (enableMixedView.Checked)
+                            {
+                                DrawCell(g, foreBrush, Data[i].ToString("X2"), 2 * k * charWidth, r * charHeight, 2 * charWidth, charHeight, selected);
+                                DrawCell(g, foreBrush, c.ToString(), charWidth + GuiWidth * 2 / 3 + k * charWidth, r * charHeight, charWidth, charHeight, selected);
+                            }
+                            else
+                            {
+                                DrawCell(g, foreBrush, c.ToString(), k * charWidth, r * charHeight, charWidth, charHeight, selected);
+                            }
+                        }
+                    }
+                    DataDisplayed[r] = text.ToString();
+                }
+
+                if (CursorVisible)
+                {
+                    int column = Math.Max(0, Data.Length - lines[lines.Count - 1]);
+                    int x = enableMixedView.Checked ? 2 * column * charWidth : column * charWidth;
+                    g.FillRectangle(foreBrush, x, (lines.Count - 1 - vScrollBar1.Value) * charHeight, charWidth, charHeight);
+                }
+            }
+
+            // The selected text of the ASCII view, rows joined by a line break.
+            text.Clear();
+            if (TextSelected && !enableMixedView.Checked)
+            {
+                for (int r = Math.Max(0, selection.StartLine); r <= Math.Min(selection.StopLine, rows - 1); r++)
+                {
+                    int from = r == selection.StartLine ? Math.Min(selection.StartChar, DataDisplayed[r].Length) : 0;
+                    int to = r == selection.StopLine ? Math.Min(selection.StopChar, DataDisplayed[r].Length) : DataDisplayed[r].Length;
+                    if (r > Math.Max(0, selection.StartLine))
+                    {
+                        text.Append(Environment.NewLine);
+                    }
+                    text.Append(DataDisplayed[r].Substring(from, Math.Max(0, to - from)));
+                }
+            }
+            StringTextSelected = text.ToString();
+        }
+
+        /// <summary>
+        /// The selection with its start before its stop, in byte columns in mixed view.
+        /// </summary>
+        private TextSelection OrderedSelection()
+        {
+            int divisor = enableMixedView.Checked ? 2 : 1;
+            TextSelection start = new TextSelection() { StartLine = MySelection.StartLine, StartChar = MySelection.StartChar / divisor };
+            TextSelection stop = new TextSelection() { StartLine = MySelection.StopLine, StartChar = MySelection.StopChar / divisor };
+            if (stop.StartLine < start.StartLine || (stop.StartLine == start.StartLine && stop.StartChar < start.StartChar))
+            {
+                TextSelection swap = start;
+                start = stop;
+                stop = swap;
+            }
+            return new TextSelection() { StartLine = start.StartLine, StartChar = start.StartChar, StopLine = stop.StartLine, StopChar = stop.StartChar };
+        }
+
+        private static bool IsSelected(TextSelection selection, int row, int column)
+        {
+            bool afterStart = row > selection.StartLine || (row == selection.StartLine && column >= selection.StartChar);
+            bool beforeStop = row < selection.StopLine || (row == selection.StopLine && column < selection.StopChar);
+            return afterStart && beforeStop;
+        }
+
+        private void DrawCell(Graphics g, Brush foreBrush, string cell, int x, int y, int width, int height, bool selected)
+        {
+            if (selected)
+            {
+                g.FillRectangle(SystemBrushes.Highlight, x, y, width, height);
+            }
+            g.DrawString(cell, this.Font, foreBrush, x, y);
+        }
+
+        /// <summary>
         /// Helper Function: get maximum chars for hexform command parameter per line.
         /// </summary>
         /// <returns></returns>

@@ -174,10 +174,13 @@ namespace SerialPortViewer
                     // The next search starts one past the '0', so the same prefix is not found
                     // again.
                     Position = TextToParse.IndexOf("0x", Position) + 1;
+                    // A token that does not convert ("0xZZ", or "0x4" at the end) is skipped:
+                    // the array only grows once the conversion has succeeded.
                     try
                     {
+                        byte value = Convert.ToByte(TextToParse.Substring(Position_X, 4), 16);
                         Array.Resize<byte>(ref SendData, SendData.Length + 1);
-                        SendData[SendData.Length - 1] = Convert.ToByte(TextToParse.Substring(Position_X, 4), 16);
+                        SendData[SendData.Length - 1] = value;
                     }
                     catch
                     { }
