@@ -20,7 +20,7 @@ namespace SerialPortViewerAndTerminal
         {
             get
             {
-                return Path.Combine(Path.GetDirectoryName(typeof(HelpTopics).Assembly.Location), "Help");
+                return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help");
             }
         }
 

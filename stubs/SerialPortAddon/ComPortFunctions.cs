@@ -1,4 +1,4 @@
-// Stand-in for the serial-port add-on library (namespace Spansion.UsbLib.SerialPortAddon), which no
+// Stand-in for the maker's serial-port add-on library that ComPortLink.cs uses, which no
 // registry serves. It holds only the members that ComPortLink.cs calls. The description of a port
 // comes from the links that udev makes in /dev/serial/by-id; a port without one is "Serial Port".
 using System;
