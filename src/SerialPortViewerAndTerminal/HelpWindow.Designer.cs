@@ -34,6 +34,7 @@ namespace SerialPortViewerAndTerminal
             // txtHelp
             // 
             this.txtHelp.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtHelp.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtHelp.Location = new System.Drawing.Point(0, 0);
             this.txtHelp.Multiline = true;
             this.txtHelp.Name = "txtHelp";
