@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
