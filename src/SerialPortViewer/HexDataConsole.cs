@@ -473,15 +473,12 @@ namespace SerialPortViewer
         private TextSelection OrderedSelection()
         {
             int divisor = enableMixedView.Checked ? 2 : 1;
-            TextSelection start = new TextSelection() { StartLine = MySelection.StartLine, StartChar = MySelection.StartChar / divisor };
-            TextSelection stop = new TextSelection() { StartLine = MySelection.StopLine, StartChar = MySelection.StopChar / divisor };
-            if (stop.StartLine < start.StartLine || (stop.StartLine == start.StartLine && stop.StartChar < start.StartChar))
+            TextSelection ordered = new TextSelection() { StartLine = MySelection.StartLine, StartChar = MySelection.StartChar / divisor, StopLine = MySelection.StopLine, StopChar = MySelection.StopChar / divisor };
+            if (ordered.StopLine < ordered.StartLine || (ordered.StopLine == ordered.StartLine && ordered.StopChar < ordered.StartChar))
             {
-                TextSelection swap = start;
-                start = stop;
-                stop = swap;
+                ordered = new TextSelection() { StartLine = ordered.StopLine, StartChar = ordered.StopChar, StopLine = ordered.StartLine, StopChar = ordered.StartChar };
             }
-            return new TextSelection() { StartLine = start.StartLine, StartChar = start.StartChar, StopLine = stop.StartLine, StopChar = stop.StartChar };
+            return ordered;
         }
 
         private static bool IsSelected(TextSelection selection, int row, int column)
