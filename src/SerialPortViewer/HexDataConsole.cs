@@ -429,7 +429,9 @@ namespace SerialPortViewer
                             bool selected = TextSelected && IsSelected(selection, r, k);
                             if (enableMixedView.Checked)
                             {
-                                DrawCell(g, foreBrush, Data[i].ToString("X2"), 2 * k * charWidth, r * charHeight, 2 * charWidth, charHeight, selected);
+                                // Each hex digit takes its own column, as the layout and the mouse assume.
+                                DrawCell(g, foreBrush, Data[i].ToString("X2").Substring(0, 1), 2 * k * charWidth, r * charHeight, charWidth, charHeight, selected);
+                                DrawCell(g, foreBrush, Data[i].ToString("X2").Substring(1), (2 * k + 1) * charWidth, r * charHeight, charWidth, charHeight, selected);
                                 DrawCell(g, foreBrush, c.ToString(), charWidth + GuiWidth * 2 / 3 + k * charWidth, r * charHeight, charWidth, charHeight, selected);
                             }
                             else
@@ -681,10 +683,11 @@ namespace SerialPortViewer
                 return new byte[0];
             }
             // Selection lines are relative to the visible top, so the scroll value is added.
-            // Math.Min keeps the index inside LineStarts. This assumes the stop point lies at or
-            // after the start point.
-            int start = LineStarts[Math.Min(LineStarts.Count - 1, MySelection.StartLine + vScrollBar1.Value)] + MySelection.StartChar / 2;
-            int stop = LineStarts[Math.Min(LineStarts.Count - 1, MySelection.StopLine + vScrollBar1.Value)] + MySelection.StopChar / 2;
+            // Math.Min keeps the index inside LineStarts. The ordered selection puts the earlier
+            // point first, in byte columns.
+            TextSelection selection = OrderedSelection();
+            int start = LineStarts[Math.Min(LineStarts.Count - 1, selection.StartLine + vScrollBar1.Value)] + selection.StartChar;
+            int stop = LineStarts[Math.Min(LineStarts.Count - 1, selection.StopLine + vScrollBar1.Value)] + selection.StopChar;
             byte[] buffer = new byte[stop - start];
             Array.Copy(Data,
                 start,
@@ -805,7 +808,7 @@ namespace SerialPortViewer
                     Clipboard.SetText(enc.GetString(buffer));
                 }
             }
-            else
+            else if (StringTextSelected.Length > 0)
             {
                 Clipboard.SetText(StringTextSelected);
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using SerialPortViewer;
@@ -34,6 +35,16 @@ namespace SerialPortViewerAndTerminal.Tests
             return Ui.Field<string[]>(console, "DataDisplayed");
         }
 
+        private Bitmap Paint()
+        {
+            Bitmap bitmap = new Bitmap(gui.Width, gui.Height);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                Ui.Call(console, typeof(HexDataConsole), "gui_Paint", gui, new PaintEventArgs(g, gui.ClientRectangle));
+            }
+            return bitmap;
+        }
+
         private void Mouse(string method, int x, int y)
         {
             typeof(Control).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -66,6 +77,8 @@ namespace SerialPortViewerAndTerminal.Tests
             console.AddData(Encoding.ASCII.GetBytes("hello\r\nworld"));
             Assert.Equal("hello", Rows()[0]);
             Assert.Equal("world", Rows()[1]);
+            // With nothing selected the clipboard is left alone.
+            Assert.Equal("", Copy("Copy (ASCII)"));
 
             Drag(charWidth + 1, 4 * charWidth + 1);
             Assert.Equal("ell", Copy("Copy (ASCII)"));
@@ -92,6 +105,29 @@ namespace SerialPortViewerAndTerminal.Tests
 
             Drag(2 * charWidth + 1, 8 * charWidth + 1);
             Assert.Equal("0x65 0x6C 0x6C ", Copy("Copy (Hex)"));
+            // A drag from right to left selects the same.
+            Drag(8 * charWidth + 1, 2 * charWidth + 1);
+            Assert.Equal("0x65 0x6C 0x6C ", Copy("Copy (Hex)"));
+            Assert.Equal("ell", Copy("Copy (ASCII)"));
+        }
+
+        [Fact]
+        public void MixedViewDrawsEachHexDigitInItsOwnColumn()
+        {
+            console.AddData(Encoding.ASCII.GetBytes("0000"));
+            Bitmap ascii = Paint();
+            console.ClearData();
+            console.enableMixedView_Click(null, EventArgs.Empty);
+            console.AddData(new byte[2]);
+            Bitmap mixed = Paint();
+
+            for (int x = 0; x < 4 * charWidth; x++)
+            {
+                for (int y = 0; y < charHeight; y++)
+                {
+                    Assert.Equal(ascii.GetPixel(x, y), mixed.GetPixel(x, y));
+                }
+            }
         }
 
         [Fact]
