@@ -103,18 +103,28 @@ namespace SerialPortViewerAndTerminal
 
         /// <summary>
         /// Mono raises no DataReceived, so the open port is polled. The timer stops while the
-        /// console takes the data, because AddData runs Application.DoEvents.
+        /// console takes the data, because AddData runs Application.DoEvents. A read that fails,
+        /// as on a device that is gone, closes the port.
         /// </summary>
         private void timerReceive_Tick(object sender, EventArgs e)
         {
-            if (openPort == null || openPort.BytesToRead == 0)
+            byte[] buffer;
+            try
             {
+                if (openPort == null || openPort.BytesToRead == 0)
+                {
+                    return;
+                }
+                buffer = new byte[openPort.BytesToRead];
+                int read = openPort.Read(buffer, 0, buffer.Length);
+                Array.Resize(ref buffer, read);
+            }
+            catch (Exception)
+            {
+                ClosePort();
                 return;
             }
             timerReceive.Stop();
-            byte[] buffer = new byte[openPort.BytesToRead];
-            int read = openPort.Read(buffer, 0, buffer.Length);
-            Array.Resize(ref buffer, read);
             hexDataConsole.AddData(buffer);
             timerReceive.Start();
         }
@@ -126,6 +136,7 @@ namespace SerialPortViewerAndTerminal
         {
             if (openPort == null)
             {
+                manualSending.chkSendInterval.Checked = false;
                 MessageBox.Show("No port is open.", "Send", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -136,6 +147,7 @@ namespace SerialPortViewerAndTerminal
             }
             catch (Exception ex)
             {
+                manualSending.chkSendInterval.Checked = false;
                 MessageBox.Show(ex.Message, "Send", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO.Ports;
 using System.Text;
 using System.Windows.Forms;
@@ -124,6 +125,36 @@ namespace SerialPortViewerAndTerminal.Tests
         }
 
         [Fact]
+        public void IntervalSendingRepeatsUntilASendFails()
+        {
+            Ui.Find<MenuStrip>(form, "menuStrip").Items[0].PerformClick();
+            Ui.Find<TextBox>(manualSending, "textBox1").Text = "200";
+            manualSending.Text = "P";
+            // With no port open one box comes, and Interval is switched off.
+            Assert.Equal(new[] { "Send" }, Ui.CloseMessageBoxes(() =>
+            {
+                manualSending.chkSendInterval.Checked = true;
+                Ui.Pump(1000);
+            }));
+            Assert.False(manualSending.chkSendInterval.Checked);
+
+            OpenVirtualPort();
+            manualSending.chkSendInterval.Checked = true;
+            byte[] received = Ui.ReadPeer(peer, 1000);
+            Assert.True(received.Length >= 3, "sent " + received.Length + " times");
+            Assert.All(received, b => Assert.Equal((byte)'P', b));
+            Assert.True(manualSending.chkSendInterval.Checked);
+
+            // Rejected text stops the repeat too.
+            Assert.Equal(new[] { "Send" }, Ui.CloseMessageBoxes(() =>
+            {
+                manualSending.Text = "\\x4";
+                Ui.Pump(1000);
+            }));
+            Assert.False(manualSending.chkSendInterval.Checked);
+        }
+
+        [Fact]
         public void FormFeedFromThePeerClearsTheConsole()
         {
             Assert.True(console.formFeed.Available);
@@ -149,6 +180,31 @@ namespace SerialPortViewerAndTerminal.Tests
                 Assert.Null(PortMenuItem(Ui.Port + " [Serial Port]"));
                 Assert.Equal(Title, form.Text);
             });
+        }
+
+        [Fact]
+        public void DeviceThatGoesAwayWhileOpenIsClosedAndCanBeOpenedAgain()
+        {
+            string port = "/dev/ttyACM92";
+            for (int round = 0; round < 2; round++)
+            {
+                Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=/tmp/peer92") { UseShellExecute = false });
+                try
+                {
+                    Ui.WaitFor(() => PortMenuItem(port + " [Serial Port]") != null);
+                    PortMenuItem(port + " [Serial Port]").PerformClick();
+                    Assert.Equal(Title + " - " + port, form.Text);
+                    console.ClearData();
+                    Ui.Run("sh", "-c 'printf abc > /tmp/peer92'");
+                    Ui.WaitFor(() => Encoding.ASCII.GetString(console.Data) == "abc");
+                }
+                finally
+                {
+                    Ui.Run("kill", socat.Id.ToString());
+                }
+                Ui.WaitFor(() => form.Text == Title && PortMenuItem(port + " [Serial Port]") == null);
+                Assert.False(portList.Items.Contains(port + " [Serial Port]"));
+            }
         }
 
         [Fact]
