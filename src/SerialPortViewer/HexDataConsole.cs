@@ -429,7 +429,7 @@ namespace SerialPortViewer
                             bool selected = TextSelected && IsSelected(selection, r, k);
                             if (enableMixedView.Checked)
                             {
-                                // Each hex digit takes its own column, as the layout and the mouse assume.
+                                // Each hex digit takes its own column, as the mouse handlers assume.
                                 DrawCell(g, foreBrush, Data[i].ToString("X2").Substring(0, 1), 2 * k * charWidth, r * charHeight, charWidth, charHeight, selected);
                                 DrawCell(g, foreBrush, Data[i].ToString("X2").Substring(1), (2 * k + 1) * charWidth, r * charHeight, charWidth, charHeight, selected);
                                 DrawCell(g, foreBrush, c.ToString(), charWidth + GuiWidth * 2 / 3 + k * charWidth, r * charHeight, charWidth, charHeight, selected);
