@@ -287,9 +287,9 @@ namespace SerialPortViewer
                     // A line ends at this byte only if the last LineCoding.Length bytes equal
                     // LineCoding. The loop below compares backwards from the newest byte. With
                     // "\r\n" and tempidx 5, Data[5] must be '\n' and Data[4] must be '\r'.
-                    lineTerm = tempidx > 0 && !(tempidx < LineCoding.Length);
+                    lineTerm = !(tempidx + 1 < LineCoding.Length);
 
-                    for (int j = tempidx; j > 0; j--)
+                    for (int j = tempidx; j >= 0; j--)
                     {
                         if ((LineCoding.Length - (tempidx - j) - 1 < 0) || j >= Data.Length)
                         {
@@ -318,9 +318,9 @@ namespace SerialPortViewer
                         count = -1;
                     }
 
-                    // Wraps a mixed-view line once it holds more bytes than fit in the hex area,
+                    // Wraps a mixed-view line once it holds as many bytes as fit in the hex area,
                     // even without a line ending.
-                    if (widthInBytes < count2)
+                    if (widthInBytes <= count2 + 1)
                     {
                         LineStarts.Add(tempidx + 1);
                         Console.WriteLine("Adding LineStarts");
@@ -457,7 +457,7 @@ namespace SerialPortViewer
             {
                 for (int r = Math.Max(0, selection.StartLine); r <= Math.Min(selection.StopLine, rows - 1); r++)
                 {
-                    int from = r == selection.StartLine ? Math.Min(selection.StartChar, DataDisplayed[r].Length) : 0;
+                    int from = r == selection.StartLine ? Math.Max(0, Math.Min(selection.StartChar, DataDisplayed[r].Length)) : 0;
                     int to = r == selection.StopLine ? Math.Min(selection.StopChar, DataDisplayed[r].Length) : DataDisplayed[r].Length;
                     if (r > Math.Max(0, selection.StartLine))
                     {
@@ -534,8 +534,10 @@ namespace SerialPortViewer
         /// </summary>
         private int GetCharHeight()
         {
-            Graphics g = this.CreateGraphics();
-            return (int)g.MeasureString("0", this.Font).Height;
+            using (Graphics g = this.CreateGraphics())
+            {
+                return (int)g.MeasureString("0", this.Font).Height;
+            }
         }
 
         /// <summary>
@@ -543,8 +545,10 @@ namespace SerialPortViewer
         /// </summary>
         private int GetCharWidth()
         {
-            Graphics g = this.CreateGraphics();
-            return (int)g.MeasureString("0", this.Font).Width - 1;
+            using (Graphics g = this.CreateGraphics())
+            {
+                return (int)g.MeasureString("0", this.Font).Width - 1;
+            }
         }
 
         /// <summary>
@@ -559,7 +563,7 @@ namespace SerialPortViewer
 
                 if (enableMixedView.Checked)
                 {
-                    if (e.X < GetCharWidth() * 2 + GuiWidth * 2 / 3)
+                    if (e.X < GetCharWidth() + GuiWidth * 2 / 3)
                     {
                         // In the hex area each byte takes two chars. Rounding down to an even
                         // column makes StartChar / 2 the byte column. With char width 7 and X 45,
@@ -584,6 +588,7 @@ namespace SerialPortViewer
                     MySelection.StartLine = e.Y / GetCharHeight();
                 }
                 MouseIsDown = true;
+                g.Dispose();
             }
         }
 
@@ -598,7 +603,7 @@ namespace SerialPortViewer
 
                 if (enableMixedView.Checked)
                 {
-                    if (e.X < GetCharWidth() * 2 + GuiWidth * 2 / 3)
+                    if (e.X < GetCharWidth() + GuiWidth * 2 / 3)
                     {
                         MySelection.StopChar = (e.X / GetCharWidth() / 2);
                         MySelection.StopChar = MySelection.StopChar * 2;
@@ -637,7 +642,7 @@ namespace SerialPortViewer
                 this.StopMouseDown = new Point(e.X, e.Y);
                 if (enableMixedView.Checked)
                 {
-                    if (e.X < GetCharWidth() * 2 + GuiWidth * 2 / 3)
+                    if (e.X < GetCharWidth() + GuiWidth * 2 / 3)
                     {
                         MySelection.StopChar = (e.X / GetCharWidth() / 2);
                         MySelection.StopChar = MySelection.StopChar * 2;
@@ -683,11 +688,10 @@ namespace SerialPortViewer
                 return new byte[0];
             }
             // Selection lines are relative to the visible top, so the scroll value is added.
-            // Math.Min keeps the index inside LineStarts. The ordered selection puts the earlier
-            // point first, in byte columns.
+            // The ordered selection puts the earlier point first, in byte columns.
             TextSelection selection = OrderedSelection();
-            int start = LineStarts[Math.Min(LineStarts.Count - 1, selection.StartLine + vScrollBar1.Value)] + selection.StartChar;
-            int stop = LineStarts[Math.Min(LineStarts.Count - 1, selection.StopLine + vScrollBar1.Value)] + selection.StopChar;
+            int start = SelectionIndex(selection.StartLine + vScrollBar1.Value, selection.StartChar);
+            int stop = SelectionIndex(selection.StopLine + vScrollBar1.Value, selection.StopChar);
             byte[] buffer = new byte[stop - start];
             Array.Copy(Data,
                 start,
@@ -696,6 +700,25 @@ namespace SerialPortViewer
                 stop - start
                 );
             return buffer;
+        }
+
+        /// <summary>
+        /// Data index of a selection point in mixed view. As in the highlight, a point above the
+        /// first line gives the start of the data, one below the last line its end, and a column
+        /// left or right of a line's bytes that line's start or end.
+        /// </summary>
+        private int SelectionIndex(int line, int column)
+        {
+            if (line < 0)
+            {
+                return 0;
+            }
+            if (line >= LineStarts.Count)
+            {
+                return Data.Length;
+            }
+            int lineEnd = line + 1 < LineStarts.Count ? LineStarts[line + 1] : Data.Length;
+            return Math.Min(LineStarts[line] + Math.Max(0, column), lineEnd);
         }
 
         /// <summary>

@@ -155,9 +155,14 @@ namespace SerialPortViewerAndTerminal
 			    };
 
 
-            System.Drawing.Drawing2D.GraphicsPath testGp = new System.Drawing.Drawing2D.GraphicsPath();
-            testGp.AddPolygon(edgePoints);
-            this.Region = new Region(testGp);
+            // The path and the region that is replaced are released at once.
+            using (System.Drawing.Drawing2D.GraphicsPath testGp = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                Region oldRegion = this.Region;
+                testGp.AddPolygon(edgePoints);
+                this.Region = new Region(testGp);
+                if (oldRegion != null) oldRegion.Dispose();
+            }
         }
     }
 }

@@ -85,6 +85,9 @@ namespace SerialPortViewerAndTerminal.Tests
             // A drag from right to left selects the same.
             Drag(4 * charWidth + 1, charWidth + 1);
             Assert.Equal("ell", Copy("Copy (ASCII)"));
+            // A drag out past the left edge stops at the line's start.
+            Drag(4 * charWidth + 1, -3 * charWidth);
+            Assert.Equal("hell", Copy("Copy (ASCII)"));
         }
 
         [Fact]
@@ -109,6 +112,15 @@ namespace SerialPortViewerAndTerminal.Tests
             Drag(8 * charWidth + 1, 2 * charWidth + 1);
             Assert.Equal("0x65 0x6C 0x6C ", Copy("Copy (Hex)"));
             Assert.Equal("ell", Copy("Copy (ASCII)"));
+            // A drag past the end of the data, or out past the left edge, stops at its end or start.
+            Drag(2 * charWidth + 1, 40 * charWidth + 1);
+            Assert.Equal("ello\r\nworld", Copy("Copy (ASCII)"));
+            Drag(8 * charWidth + 1, -3 * charWidth);
+            Assert.Equal("0x68 0x65 0x6C 0x6C ", Copy("Copy (Hex)"));
+            // The character column selects from its first character on.
+            int chars = charWidth + (gui.Width - 15) * 2 / 3;
+            Drag(chars + 1, chars + 3 * charWidth + 1);
+            Assert.Equal("hel", Copy("Copy (ASCII)"));
         }
 
         [Fact]
