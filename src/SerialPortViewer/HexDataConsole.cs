@@ -47,7 +47,7 @@ namespace SerialPortViewer
         /// </summary>
         public Point StopMouseDown = new Point(0, 0);
 
-        private TextSelection MySelection = new TextSelection() { };
+        private TextSelection MySelection = new TextSelection();
 
         /// <summary>
         /// Mouse currently down
@@ -558,7 +558,6 @@ namespace SerialPortViewer
         {
             if (e.Button == MouseButtons.Left)
             {
-                Graphics g = this.CreateGraphics();
                 this.StartMouseDown = new Point(e.X, e.Y);
 
                 if (enableMixedView.Checked)
@@ -584,11 +583,9 @@ namespace SerialPortViewer
                 else
                 {
                     MySelection.StartChar = e.X / GetCharWidth();
-                    MySelection.StartChar = MySelection.StartChar;
                     MySelection.StartLine = e.Y / GetCharHeight();
                 }
                 MouseIsDown = true;
-                g.Dispose();
             }
         }
 
