@@ -101,8 +101,8 @@ namespace SerialPortViewer
         /// </summary>
         private string _LineCoding = "\r\n";
 
-        private int count;
-        private int count2;
+        private int asciiColumn;
+        private int mixedColumn;
 
         private bool CursorVisible = true;
 
@@ -152,8 +152,8 @@ namespace SerialPortViewer
             AsciiLineStarts = new List<int>();
             LineStarts.Add(0);
             AsciiLineStarts.Add(0);
-            count = 0;
-            count2 = 0;
+            asciiColumn = 0;
+            mixedColumn = 0;
             DataPointer = 0;
             MySelection = new TextSelection();
             TextSelected = false;
@@ -219,13 +219,13 @@ namespace SerialPortViewer
                 {
                     // Everything up to and including the form feed is dropped. The display is
                     // cleared and refilled with only the bytes after it.
-                    byte[] badData = new byte[Buffer.Length - i - 1];
-                    Array.Copy(Buffer, i + 1, badData, 0, badData.Length);
+                    byte[] dataAfterFormFeed = new byte[Buffer.Length - i - 1];
+                    Array.Copy(Buffer, i + 1, dataAfterFormFeed, 0, dataAfterFormFeed.Length);
                     ClearData();
                     // The lock is released before the recursive call, because AddData sets it
                     // itself.
                     AddDataLock = false;
-                    AddData(badData);
+                    AddData(dataAfterFormFeed);
                     AddDataLock = false;
                     return;
                 }
@@ -244,16 +244,16 @@ namespace SerialPortViewer
                         {
                             // The pointer only moves back while a byte lies before it. Otherwise
                             // the backspace is dropped, and only offset shrinks.
-                            if (count > 1 || DataPointer >= 0x01)
+                            if (asciiColumn > 1 || DataPointer >= 0x01)
                             {
-                                count--;
-                                // count2 of 0 means the pointer sits at the start of a mixed-view
-                                // line, so stepping back removes that line's start.
-                                if (count2 == 0 && LineStarts.Count > 0)
+                                asciiColumn--;
+                                // mixedColumn of 0 means the pointer sits at the start of a
+                                // mixed-view line, so stepping back removes that line's start.
+                                if (mixedColumn == 0 && LineStarts.Count > 0)
                                 {
                                     LineStarts.RemoveAt(LineStarts.Count - 1);
                                 }
-                                count2--;
+                                mixedColumn--;
                                 tempidx--;
                                 DataPointer--;
                             }
@@ -269,8 +269,8 @@ namespace SerialPortViewer
                     // right position.
                     i--;
                     DataPointer--;
-                    count--;
-                    count2--;
+                    asciiColumn--;
+                    mixedColumn--;
                     tempidx--;
                 }
                 else
@@ -308,27 +308,26 @@ namespace SerialPortViewer
                             // The new line starts at the byte after the terminator, so the
                             // terminator stays at the end of the previous line.
                             LineStarts.Add(tempidx + 1);
-                            count2 = -1;
+                            mixedColumn = -1;
                         }
                         AsciiLineStarts.Add(tempidx + 1);
                         Console.WriteLine("Adding LineStarts ASCII");
                         // Set to -1 because the increment at the end of the loop brings it to 0
-                        // for the next byte. count tracks the position in the ASCII line and
-                        // count2 the position in the mixed-view line.
-                        count = -1;
+                        // for the next byte.
+                        asciiColumn = -1;
                     }
 
                     // Wraps a mixed-view line once it holds as many bytes as fit in the hex area,
                     // even without a line ending.
-                    if (widthInBytes <= count2 + 1)
+                    if (widthInBytes <= mixedColumn + 1)
                     {
                         LineStarts.Add(tempidx + 1);
                         Console.WriteLine("Adding LineStarts");
-                        count2 = -1;
+                        mixedColumn = -1;
                     }
                 }
-                count++;
-                count2++;
+                asciiColumn++;
+                mixedColumn++;
                 DataPointer++;
                 tempidx++;
             }
@@ -793,8 +792,8 @@ namespace SerialPortViewer
                 this.LineStarts.Add(0);
                 this.AsciiLineStarts.Add(0);
 
-                count = 0;
-                count2 = 0;
+                asciiColumn = 0;
+                mixedColumn = 0;
                 DataPointer = 0;
                 AddDataLock = false;
                 this.AddData(bak);
