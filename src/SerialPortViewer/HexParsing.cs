@@ -112,7 +112,7 @@ namespace SerialPortViewer
         {
             byte[] SendData = new byte[0];
             byte valueHex = 0;
-            byte indexIncrement = 4;
+            byte nibbleShift = 4;
 
             // Without "0x", digits and lowercase a-f are read as nibble pairs, so "1f 20" gives
             // 0x1F 0x20. A trailing odd nibble is dropped, so "abc" gives only 0xAB.
@@ -123,33 +123,33 @@ namespace SerialPortViewer
                     //hex auswandeln
                     if ((TextToParse[i] >= 48) && (TextToParse[i] <= 57))
                     {
-                        valueHex += (byte)(((byte)TextToParse[i] - 48) << indexIncrement);
-                        if (indexIncrement == 4)
+                        valueHex += (byte)((TextToParse[i] - 48) << nibbleShift);
+                        if (nibbleShift == 4)
                         {
-                            indexIncrement = 0;
+                            nibbleShift = 0;
                         }
                         else
                         {
                             Array.Resize<byte>(ref SendData, SendData.Length + 1);
                             SendData[SendData.Length - 1] = valueHex;
                             valueHex = 0;
-                            indexIncrement = 4;
+                            nibbleShift = 4;
                         }
                         continue;
                     }
                     else if ((TextToParse[i] >= 97) && (TextToParse[i] <= 102))
                     {
-                        valueHex += (byte)(((byte)TextToParse[i] - 97 + 10) << indexIncrement);
-                        if (indexIncrement == 4)
+                        valueHex += (byte)((TextToParse[i] - 97 + 10) << nibbleShift);
+                        if (nibbleShift == 4)
                         {
-                            indexIncrement = 0;
+                            nibbleShift = 0;
                         }
                         else
                         {
                             Array.Resize<byte>(ref SendData, SendData.Length + 1);
                             SendData[SendData.Length - 1] = valueHex;
                             valueHex = 0;
-                            indexIncrement = 4;
+                            nibbleShift = 4;
                         }
                         continue;
                     }
@@ -158,7 +158,7 @@ namespace SerialPortViewer
                         // Any other character, including uppercase A-F and spaces, discards a
                         // pending high nibble.
                         valueHex = 0;
-                        indexIncrement = 4;
+                        nibbleShift = 4;
                     }
                 }
             }
