@@ -69,21 +69,21 @@ namespace SerialPortViewer
 			bool found = false;
 			foreach (string port in SerialPort.GetPortNames())
 			{
-				string s1 = port;
+				string shortName = port;
 				// Trailing non-digit characters are stripped so the name compares by its number
 				// part, e.g. "COM3x" becomes "COM3". A name with no digits ends as "COM_error",
 				// which stops the loop before it empties the string.
-				while ((s1[s1.Length - 1] < '0') || (s1[s1.Length - 1] > '9'))
+				while ((shortName[shortName.Length - 1] < '0') || (shortName[shortName.Length - 1] > '9'))
 				{					 
-					s1 = s1.Remove(s1.Length - 1);
-					if (s1.Length == 0)
+					shortName = shortName.Remove(shortName.Length - 1);
+					if (shortName.Length == 0)
 					{
-						s1 = "COM_error";
+						shortName = "COM_error";
 						break;
 					}
 				}
 
-				if (s1.Equals(Information.ShortName))
+				if (shortName.Equals(Information.ShortName))
 				{
 					found = true; break;
 				}

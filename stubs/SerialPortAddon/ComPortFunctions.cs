@@ -53,12 +53,12 @@ namespace Spansion.UsbLib.SerialPortAddon
         /// </summary>
         private static string StripTrailingNonDigits(string port)
         {
-            string s1 = port;
-            while (s1.Length > 0 && ((s1[s1.Length - 1] < '0') || (s1[s1.Length - 1] > '9')))
+            string shortName = port;
+            while (shortName.Length > 0 && ((shortName[shortName.Length - 1] < '0') || (shortName[shortName.Length - 1] > '9')))
             {
-                s1 = s1.Remove(s1.Length - 1);
+                shortName = shortName.Remove(shortName.Length - 1);
             }
-            return s1.Length == 0 ? "COM_error" : s1;
+            return shortName.Length == 0 ? "COM_error" : shortName;
         }
 
         /// <summary>
