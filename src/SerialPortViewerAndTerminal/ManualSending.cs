@@ -103,8 +103,8 @@ namespace SerialPortViewerAndTerminal
 
         private void txtHexSending_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 13 is Enter. Marking it handled keeps the multiline box from inserting a line break.
-            if ((e.KeyChar == 13) && (sendReturn.Checked == true))
+            // Marking Enter handled keeps the multiline box from inserting a line break.
+            if ((e.KeyChar == (char)Keys.Enter) && (sendReturn.Checked == true))
             {
                 sendHex_Click(sender, e);
                 e.Handled = true;
@@ -156,11 +156,11 @@ namespace SerialPortViewerAndTerminal
 
 
             // The path and the region that is replaced are released at once.
-            using (System.Drawing.Drawing2D.GraphicsPath testGp = new System.Drawing.Drawing2D.GraphicsPath())
+            using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
             {
                 Region oldRegion = this.Region;
-                testGp.AddPolygon(edgePoints);
-                this.Region = new Region(testGp);
+                path.AddPolygon(edgePoints);
+                this.Region = new Region(path);
                 if (oldRegion != null) oldRegion.Dispose();
             }
         }
